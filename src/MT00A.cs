@@ -52,6 +52,7 @@ namespace  Obdalin.Forms
         private Obdalin.Controls.DataContainer dataMT00D1;
         private Obdalin.Controls.DataGridViews grdMT00D1;
         private System.ComponentModel.IContainer components = null;
+        private string dataGuid;
 
         /// <summary>
         /// Opened with a guid from another window; Load fetches that row from the server and shows

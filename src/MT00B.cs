@@ -3,10 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Obdalin.Controls;
-using Obdalin.Control.Help;
 using Obdalin.ClientLibrary;
-using Obdalin.Interface;
-using Obdalin.Control.Forms;
 using Obdalin.Framework;
 
 

@@ -16,5 +16,15 @@ namespace Obdalin.Forms.Properties
 				return defaultInstance;
 			}
 		}
+
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("Host=localhost;Database=mt00;Username=mt00;Password=mt00")]
+		public string ConnectionString
+		{
+			get
+			{
+				return ((string)(this["ConnectionString"]));
+			}
+		}
 	}
 }
