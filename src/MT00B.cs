@@ -276,7 +276,6 @@ namespace Obdalin.Forms
         public static string DecryptFromFile()
         {
             string txtPath = Application.StartupPath;
-            txtPath = txtPath.Substring(0, txtPath.Length - 10);
             txtPath += @"\login.sys";
             if (!System.IO.File.Exists(txtPath))
             {

@@ -307,9 +307,6 @@ namespace Obdalin.Forms
 		public static string DecryptFromFile()
 		{
 			string path = System.Windows.Forms.Application.StartupPath;
-			// The last 10 characters of the startup path are dropped before login.sys is appended,
-			// so the folder read here is not the one EncryptToFile writes to.
-			path = path.Substring(0, path.Length - 10);
 			path +=  @"\login.sys"; 
 			if (!File.Exists(path)) {
 				EncryptToFile("0");			
