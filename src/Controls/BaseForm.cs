@@ -118,10 +118,13 @@ namespace Obdalin.Controls
 				case FunButtonsEventType.Query:
 					TextBox filter = new TextBox();
 					filter.Text = SqlWhere;
-					if (Client.ShowDialog("查询", filter, this))
+					using (Form dialog = Client.Dialog("查询", filter))
 					{
-						SqlWhere = filter.Text.Trim();
-						container.ReLoad();
+						if (dialog.ShowDialog(this) == DialogResult.OK)
+						{
+							SqlWhere = filter.Text.Trim();
+							container.ReLoad();
+						}
 					}
 					break;
 			}

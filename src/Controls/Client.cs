@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Npgsql;
@@ -43,9 +44,12 @@ namespace Obdalin.Controls
 			grid.DataSource = table;
 			grid.DoubleClick += new EventHandler(grid_DoubleClick);
 			ExchTable picked = (ExchTable)table.Clone();
-			if (ShowDialog("料品查询", grid, null) && grid.CurrentRow != null)
+			using (Form dialog = Dialog("料品查询", grid))
 			{
-				picked.ImportRow(((System.Data.DataRowView)grid.CurrentRow.DataBoundItem).Row);
+				if (dialog.ShowDialog() == DialogResult.OK && grid.CurrentRow != null)
+				{
+					picked.ImportRow(((DataRowView)grid.CurrentRow.DataBoundItem).Row);
+				}
 			}
 			return picked;
 		}
@@ -56,34 +60,32 @@ namespace Obdalin.Controls
 		}
 
 		/// <summary>
-		/// Shows body in a modal dialog with OK and Cancel; true when the user chose OK.
+		/// A dialog showing body above its OK and Cancel buttons.
 		/// </summary>
-		internal static bool ShowDialog(string caption, Control body, IWin32Window owner)
+		internal static Form Dialog(string caption, Control body)
 		{
-			using (Form dialog = new Form())
-			{
-				Button ok = new Button();
-				ok.Text = "确定";
-				ok.DialogResult = DialogResult.OK;
-				Button cancel = new Button();
-				cancel.Text = "取消";
-				cancel.DialogResult = DialogResult.Cancel;
-				FlowLayoutPanel buttons = new FlowLayoutPanel();
-				buttons.FlowDirection = FlowDirection.RightToLeft;
-				buttons.Dock = DockStyle.Bottom;
-				buttons.Height = 34;
-				buttons.Controls.Add(cancel);
-				buttons.Controls.Add(ok);
-				body.Dock = body is TextBox ? DockStyle.Top : DockStyle.Fill;
-				dialog.Text = caption;
-				dialog.ClientSize = body is TextBox ? new Size(420, 60) : new Size(460, 320);
-				dialog.StartPosition = FormStartPosition.CenterParent;
-				dialog.AcceptButton = ok;
-				dialog.CancelButton = cancel;
-				dialog.Controls.Add(body);
-				dialog.Controls.Add(buttons);
-				return dialog.ShowDialog(owner) == DialogResult.OK;
-			}
+			Form dialog = new Form();
+			Button ok = new Button();
+			ok.Text = "确定";
+			ok.DialogResult = DialogResult.OK;
+			Button cancel = new Button();
+			cancel.Text = "取消";
+			cancel.DialogResult = DialogResult.Cancel;
+			FlowLayoutPanel buttons = new FlowLayoutPanel();
+			buttons.FlowDirection = FlowDirection.RightToLeft;
+			buttons.Dock = DockStyle.Bottom;
+			buttons.Height = 34;
+			buttons.Controls.Add(cancel);
+			buttons.Controls.Add(ok);
+			body.Dock = body is TextBox ? DockStyle.Top : DockStyle.Fill;
+			dialog.Text = caption;
+			dialog.ClientSize = body is TextBox ? new Size(420, 60) : new Size(460, 320);
+			dialog.StartPosition = FormStartPosition.CenterParent;
+			dialog.AcceptButton = ok;
+			dialog.CancelButton = cancel;
+			dialog.Controls.Add(body);
+			dialog.Controls.Add(buttons);
+			return dialog;
 		}
 
 		/// <summary>
