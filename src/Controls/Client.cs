@@ -44,7 +44,7 @@ namespace Obdalin.Controls
 			grid.DataSource = table;
 			grid.DoubleClick += new EventHandler(grid_DoubleClick);
 			ExchTable picked = (ExchTable)table.Clone();
-			using (Form dialog = Dialog("料品查询", grid))
+			using (Form dialog = Dialog("选择", grid))
 			{
 				if (dialog.ShowDialog() == DialogResult.OK && grid.CurrentRow != null)
 				{

@@ -87,14 +87,14 @@ namespace MT00.Tests
 		public void ItemLookupShowsThePickedItemAndCancelKeepsIt()
 		{
 			MT00A item = ShowItem("A1001");
-			Modal("料品查询", () => Click(item, "料品查询"), list =>
+			Modal("选择", () => Click(item, "料品查询"), list =>
 			{
 				DataGridView grid = Find<DataGridView>(list);
 				grid.CurrentCell = grid.Rows[2].Cells[0];
 				Press(list, "确定");
 			});
 			Assert.Equal("B2001", Shown(item, "txhEL_NO"));
-			Modal("料品查询", () => Click(item, "料品查询"), list => Press(list, "取消"));
+			Modal("选择", () => Click(item, "料品查询"), list => Press(list, "取消"));
 			Assert.Equal("B2001", Shown(item, "txhEL_NO"));
 		}
 
