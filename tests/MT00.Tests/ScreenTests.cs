@@ -24,6 +24,18 @@ namespace MT00.Tests
 			return item;
 		}
 
+		/// <summary>
+		/// Types the filter into the box that 查询 opens and presses the button.
+		/// </summary>
+		private static void Query(Form form, string filter, string button)
+		{
+			Modal("查询", () => Click(form, "查询"), dialog =>
+			{
+				Find<TextBox>(dialog).Text = filter;
+				Press(dialog, button);
+			});
+		}
+
 		[Fact]
 		public void SummaryListsTheItems()
 		{
@@ -36,11 +48,11 @@ namespace MT00.Tests
 		public void SummaryQuerySetsTheFilterAndCancelKeepsIt()
 		{
 			MT00B summary = ShowSummary();
-			Modal("查询", () => Click(summary, "查询"), dialog => { Find<TextBox>(dialog).Text = "mt_whno='W02'"; Press(dialog, "确定"); });
+			Query(summary, "mt_whno='W02'", "确定");
 			Assert.Equal(new string[] { "B2001" }, Column(summary, "el_no"));
-			Modal("查询", () => Click(summary, "查询"), dialog => { Find<TextBox>(dialog).Text = ""; Press(dialog, "取消"); });
+			Query(summary, "", "取消");
 			Assert.Equal(new string[] { "B2001" }, Column(summary, "el_no"));
-			Modal("查询", () => Click(summary, "查询"), dialog => { Find<TextBox>(dialog).Text = ""; Press(dialog, "确定"); });
+			Query(summary, "", "确定");
 			Assert.Equal(3, Column(summary, "el_no").Length);
 		}
 
