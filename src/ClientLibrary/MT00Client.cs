@@ -41,6 +41,10 @@ namespace Obdalin.ClientLibrary
 			return own == null ? "" : " where " + own;
 		}
 
+		/// <summary>
+		/// The vw_mt00h rows that meet own and the filter, by order (which may end in a limit);
+		/// own reads value as @value.
+		/// </summary>
 		private static ExchTable Header(ParamList p, string own, string order, string value)
 		{
 			return Database.Fill("select * from vw_mt00h" + Where(p, own) + " order by " + order, "el_no", new NpgsqlParameter("value", value));
