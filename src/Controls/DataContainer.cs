@@ -33,12 +33,10 @@ namespace Obdalin.Controls
 			set
 			{
 				exchTable = value;
-				foreach (Control control in Controls)
+				DataGridViews grid = Grid();
+				if (grid != null)
 				{
-					if (control is DataGridViews)
-					{
-						((DataGridViews)control).DataSource = value;
-					}
+					grid.DataSource = value;
 				}
 				foreach (InputTextBox box in InputBoxes())
 				{
