@@ -10,7 +10,12 @@ if [ ! -x /usr/lib/postgresql/15/bin/postgres ]; then
 	apt-get update -qq
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
 fi
-pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
+# A stopped machine can leave a pid file that names a process that is still going away, or
+# another one, so pg_ctl's status is no proof: start until the server accepts connections.
+for second in $(seq 30); do
+	pg_isready -q && break
+	pg_ctlcluster 15 main start || sleep 1
+done
 
 as_postgres() {
 	runuser -u postgres -- psql -qtA -v ON_ERROR_STOP=1 -c "$1"
