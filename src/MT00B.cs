@@ -177,9 +177,9 @@ namespace Obdalin.Forms
 				case FunButtonsEventType.Edit:
 
 					string guid = dataBrow["guid"].ToString();
-					MT00A frmMT16A = new MT00A(guid);
-					frmMT16A.ShowDialog();
-					frmMT16A.Dispose();
+					MT00A frmMT00A = new MT00A(guid);
+					frmMT00A.ShowDialog();
+					frmMT00A.Dispose();
 					e.ClickOK = true;
 					dataBrow.ReLoad();
 					break;
