@@ -109,7 +109,7 @@ namespace Obdalin.Forms
             this.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "MT00E";
             this.Text = "条码明细查询";
-            this.Load += new System.EventHandler(this.MT00B_Load);
+            this.Load += new System.EventHandler(this.MT00E_Load);
             this.dataBrow.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grdData)).EndInit();
             this.ResumeLayout(false);
@@ -338,7 +338,7 @@ namespace Obdalin.Forms
 			}
 		}
 
-		private void MT00B_Load(object sender, System.EventArgs e)
+		private void MT00E_Load(object sender, System.EventArgs e)
 		{
 			try
 			{
