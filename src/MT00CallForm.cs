@@ -18,9 +18,9 @@ namespace Obdalin.Forms
 		public override void InstanceForm(Form mainForm,string formNo)
 		{
 
-			MT00B frmRealUP = new MT00B();
-			frmRealUP.MdiParent=mainForm;
-			frmRealUP.Show();	
+			MT00B frmMT00B = new MT00B();
+			frmMT00B.MdiParent=mainForm;
+			frmMT00B.Show();	
 
 
 		}
@@ -30,8 +30,8 @@ namespace Obdalin.Forms
 		/// </summary>
 		public override void InstanceForm(Panel mainForm,string formNo)
 		{
-			MT00B frmRealUP = new MT00B();
-			frmRealUP.Show((Obdalin.Controls.DockPanel)mainForm,Obdalin.Controls.DockState.Document);	
+			MT00B frmMT00B = new MT00B();
+			frmMT00B.Show((Obdalin.Controls.DockPanel)mainForm,Obdalin.Controls.DockState.Document);	
 
 		}
 
