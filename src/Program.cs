@@ -28,10 +28,10 @@ namespace Obdalin.Forms
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			MT00B login = new MT00B();
+			MT00B mainForm = new MT00B();
 
 
-			Application.Run(login);
+			Application.Run(mainForm);
 		}	
 
 	}
