@@ -149,8 +149,7 @@ namespace  Obdalin.Forms
 		private void funButtons1_MenuQueryClick(object sender, FunMenusEventArgs e)
 		{
 	
-			string tagName = e.MenuKey;
-			switch(tagName)
+			switch(e.MenuKey)
 			{
 				case "Q1":
 					// The lookup list returns the chosen el_no; an empty result leaves the screen
@@ -200,8 +199,7 @@ namespace  Obdalin.Forms
 		{
 
 			
-			string tagName = e.MenuKey;
-			switch(tagName)
+			switch(e.MenuKey)
 			{
 				case "01":
 					break;
