@@ -211,16 +211,13 @@ namespace Obdalin.Forms
 		#region 浏览器事件
 		
 		/// <summary>
-		/// Opens the storage-location screen for the current row's warehouse. el_no is read but not
-		/// passed on.
+		/// Opens the storage-location screen for the current row's warehouse.
 		/// </summary>
 		private void grdData_DoubleClick(object sender, System.EventArgs e)
 		{
 			string mt_whno=dataBrow["mt_whno"].ToString();
-			string el_no=dataBrow["el_no"].ToString();
 
-			MT00D MT00DFrm=null;
-			MT00DFrm=new MT00D(mt_whno);
+			MT00D MT00DFrm=new MT00D(mt_whno);
 			MT00DFrm.Show(this.DockPanel);
 			dataBrow.ReLoad();
 			

@@ -202,8 +202,7 @@ namespace Obdalin.Forms
 		{
 			string mt_area=dataBrow1["mt_area"].ToString();
 
-			MT00E MT00EFrm=null;
-			MT00EFrm=new MT00E(mt_area);
+			MT00E MT00EFrm=new MT00E(mt_area);
 			MT00EFrm.Show(this.DockPanel);
 			dataBrow1.ReLoad();
 			
